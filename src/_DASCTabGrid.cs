@@ -1,0 +1,28 @@
+namespace BeldeRo
+{
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+
+    [ComImport, Guid("00360006-412F-4EF7-BB10-DB79994E8313"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
+    public interface _DASCTabGrid
+    {
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(4)]
+        void AboutToClose();
+    }
+
+    [ComImport, Guid("00360007-412F-4EF7-BB10-DB79994E8313"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FDispatchable)]
+    public interface _DASCTabGridEvents
+    {
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(1)]
+        void ValueChanged([MarshalAs(UnmanagedType.BStr)] string Variable, [MarshalAs(UnmanagedType.BStr)] string Attribute, [MarshalAs(UnmanagedType.Struct)] object value);
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(2)]
+        void CopyVarLiveLink([MarshalAs(UnmanagedType.BStr)] string Variable);
+    }
+
+    [ComVisible(false)]
+    public delegate void _DASCTabGridEvents_CopyVarLiveLinkEventHandler([MarshalAs(UnmanagedType.BStr)] string Variable);
+
+    [ComVisible(false)]
+    public delegate void _DASCTabGridEvents_ValueChangedEventHandler([MarshalAs(UnmanagedType.BStr)] string Variable, [MarshalAs(UnmanagedType.BStr)] string Attribute, [MarshalAs(UnmanagedType.Struct)] object value);
+}
