@@ -5,6 +5,11 @@ namespace BeldeRo
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
+    [ComImport, Guid("00360010-412F-4EF7-BB10-DB79994E8313"), CoClass(typeof(EVBERAListBoxClass))]
+    public interface EVBERAListBox : IASCListBox
+    {
+    }
+
     [ComImport, ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("00360001-D509-4A53-AE05-F52FFD0E2008")]
     public class EVBERAListBoxClass : IASCListBox, EVBERAListBox, _IASCListBoxConfig
     {

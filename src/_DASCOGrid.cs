@@ -20,6 +20,13 @@ namespace BeldeRo
         void CopyVarLiveLink([MarshalAs(UnmanagedType.BStr)] string Variable);
     }
 
+    [ComEventInterface(typeof(_DASCOGridEvents), typeof(_DASCOGridEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+    public interface _DASCOGridEvents_Event
+    {
+        event _DASCOGridEvents_ValueChangedEventHandler ValueChanged;
+        event _DASCOGridEvents_CopyVarLiveLinkEventHandler CopyVarLiveLink;
+    }
+
     [ComVisible(false)]
     public delegate void _DASCOGridEvents_CopyVarLiveLinkEventHandler([MarshalAs(UnmanagedType.BStr)] string Variable);
 

@@ -20,6 +20,13 @@ namespace BeldeRo
         void CopyVarLiveLink([MarshalAs(UnmanagedType.BStr)] string Variable);
     }
 
+    [ComEventInterface(typeof(_DASCTabGridEvents), typeof(_DASCTabGridEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+    public interface _DASCTabGridEvents_Event
+    {
+        event _DASCTabGridEvents_ValueChangedEventHandler ValueChanged;
+        event _DASCTabGridEvents_CopyVarLiveLinkEventHandler CopyVarLiveLink;
+    }
+
     [ComVisible(false)]
     public delegate void _DASCTabGridEvents_CopyVarLiveLinkEventHandler([MarshalAs(UnmanagedType.BStr)] string Variable);
 
