@@ -36,10 +36,10 @@ namespace BeldeRo {
         private void Init() {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint;
             connectionPoint = null;
-            System.Guid realClassID = new System.Guid(new byte[] { 9, 0, 54, 0, 47, 65, 247, 78, 187, 16, 219, 121, 153, 78, 131, 19 });
+            System.Guid eventInterfaceId = new System.Guid(new byte[] { 9, 0, 54, 0, 47, 65, 247, 78, 187, 16, 219, 121, 153, 78, 131, 19 });
             // If this lookup throws, m_ConnectionPoint stays null and no list is created, so the
             // next add calls Init again.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref realClassID, out connectionPoint);
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventInterfaceId, out connectionPoint);
             this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(connectionPoint));
             // Init creates a fresh list each time it runs, because the previous list was dropped
             // together with the released connection point.
@@ -79,8 +79,8 @@ namespace BeldeRo {
         private void Init() {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint;
             connectionPoint = null;
-            System.Guid realClassID = new System.Guid(new byte[] { 7, 0, 54, 0, 47, 65, 247, 78, 187, 16, 219, 121, 153, 78, 131, 19 });
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref realClassID, out connectionPoint);
+            System.Guid eventInterfaceId = new System.Guid(new byte[] { 7, 0, 54, 0, 47, 65, 247, 78, 187, 16, 219, 121, 153, 78, 131, 19 });
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventInterfaceId, out connectionPoint);
             this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(connectionPoint));
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
@@ -263,8 +263,8 @@ namespace BeldeRo {
         private void Init() {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint;
             connectionPoint = null;
-            System.Guid realClassID = new System.Guid(new byte[] { 5, 0, 54, 0, 47, 65, 247, 78, 187, 16, 219, 121, 153, 78, 131, 19 });
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref realClassID, out connectionPoint);
+            System.Guid eventInterfaceId = new System.Guid(new byte[] { 5, 0, 54, 0, 47, 65, 247, 78, 187, 16, 219, 121, 153, 78, 131, 19 });
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventInterfaceId, out connectionPoint);
             this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(connectionPoint));
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
