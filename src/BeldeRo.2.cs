@@ -35,12 +35,11 @@ namespace BeldeRo {
         /// </summary>
         private void Init() {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint;
-            connectionPoint = null;
             System.Guid eventInterfaceId = new System.Guid(new byte[] { 9, 0, 54, 0, 47, 65, 247, 78, 187, 16, 219, 121, 153, 78, 131, 19 });
             // If this lookup throws, m_ConnectionPoint stays null and no list is created, so the
             // next add calls Init again.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref eventInterfaceId, out connectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(connectionPoint));
+            this.m_ConnectionPoint = connectionPoint;
             // Init creates a fresh list each time it runs, because the previous list was dropped
             // together with the released connection point.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -78,10 +77,9 @@ namespace BeldeRo {
         /// </summary>
         private void Init() {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint;
-            connectionPoint = null;
             System.Guid eventInterfaceId = new System.Guid(new byte[] { 7, 0, 54, 0, 47, 65, 247, 78, 187, 16, 219, 121, 153, 78, 131, 19 });
             this.m_ConnectionPointContainer.FindConnectionPoint(ref eventInterfaceId, out connectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(connectionPoint));
+            this.m_ConnectionPoint = connectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -101,13 +99,12 @@ namespace BeldeRo {
                     this.Init();
                 }
                 _DASCTabGridEvents_SinkHelper sinkHelper = new _DASCTabGridEvents_SinkHelper();
-                int cookie = 0;
                 // The sink is advised before the helper joins the list. If Advise throws, the
                 // helper is never added, so nothing is left behind that would need to be
                 // unadvised.
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                // Remove later passes this cookie to Unadvise to end exactly this registration.
-                sinkHelper.m_dwCookie = cookie;
+                // Advise stores the cookie on the helper, and remove later passes it to Unadvise
+                // to end exactly this registration.
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 // Only the ValueChanged slot is set and the CopyVarLiveLink slot stays null. That
                 // is how the remove methods tell the two kinds of helper apart in the shared list.
                 sinkHelper.m_ValueChangedDelegate = Event;
@@ -184,9 +181,7 @@ namespace BeldeRo {
                     this.Init();
                 }
                 _DASCTabGridEvents_SinkHelper sinkHelper = new _DASCTabGridEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_CopyVarLiveLinkDelegate = Event;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -262,10 +257,9 @@ namespace BeldeRo {
         /// </summary>
         private void Init() {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint;
-            connectionPoint = null;
             System.Guid eventInterfaceId = new System.Guid(new byte[] { 5, 0, 54, 0, 47, 65, 247, 78, 187, 16, 219, 121, 153, 78, 131, 19 });
             this.m_ConnectionPointContainer.FindConnectionPoint(ref eventInterfaceId, out connectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(connectionPoint));
+            this.m_ConnectionPoint = connectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -281,11 +275,9 @@ namespace BeldeRo {
                     this.Init();
                 }
                 _DASCOGridEvents_SinkHelper sinkHelper = new _DASCOGridEvents_SinkHelper();
-                int cookie = 0;
                 // The cookie must be stored on the helper before it joins the list, because remove
                 // has only that stored cookie to unadvise with.
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_ValueChangedDelegate = Event;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -349,9 +341,7 @@ namespace BeldeRo {
                     this.Init();
                 }
                 _DASCOGridEvents_SinkHelper sinkHelper = new _DASCOGridEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_CopyVarLiveLinkDelegate = Event;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
