@@ -11,7 +11,6 @@ namespace BeldeRo
 
         internal _DASCOSensGridEvents_SinkHelper()
         {
-            this.m_dwCookie = 0;
         }
     }
 
@@ -27,9 +26,7 @@ namespace BeldeRo
             if (this.m_ValueChangedDelegate != null)
             {
                 this.m_ValueChangedDelegate(variableName, propertyName, value);
-                return;
             }
-            return;
         }
 
         public void CopyVarLiveLink(string variableName)
@@ -37,16 +34,11 @@ namespace BeldeRo
             if (this.m_CopyVarLiveLinkDelegate != null)
             {
                 this.m_CopyVarLiveLinkDelegate(variableName);
-                return;
             }
-            return;
         }
 
         internal _DASCTabGridEvents_SinkHelper()
         {
-            this.m_dwCookie = 0;
-            this.m_ValueChangedDelegate = null;
-            this.m_CopyVarLiveLinkDelegate = null;
         }
     }
 
@@ -62,9 +54,7 @@ namespace BeldeRo
             if (this.m_ValueChangedDelegate != null)
             {
                 this.m_ValueChangedDelegate(variableName, propertyName, value);
-                return;
             }
-            return;
         }
 
         public void CopyVarLiveLink(string variableName)
@@ -72,16 +62,11 @@ namespace BeldeRo
             if (this.m_CopyVarLiveLinkDelegate != null)
             {
                 this.m_CopyVarLiveLinkDelegate(variableName);
-                return;
             }
-            return;
         }
 
         internal _DASCOGridEvents_SinkHelper()
         {
-            this.m_dwCookie = 0;
-            this.m_ValueChangedDelegate = null;
-            this.m_CopyVarLiveLinkDelegate = null;
         }
     }
 }
